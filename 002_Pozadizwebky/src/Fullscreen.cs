@@ -11,10 +11,10 @@ namespace Pozadi_z_webky
         static extern IntPtr GetForegroundWindow();
 
         [DllImport("user32.dll", SetLastError = true)]
-        static extern IntPtr GetDesktopWindow();
+        internal static extern IntPtr GetDesktopWindow();
 
         [DllImport("user32.dll", SetLastError = true)]
-        static extern IntPtr GetShellWindow();
+        internal static extern IntPtr GetShellWindow();
 
         [DllImport("user32.dll", SetLastError = true)]
         static extern int GetWindowRect(IntPtr hwnd, out RECT rc);

@@ -211,8 +211,8 @@ namespace Pozadi_z_webky
                 SystemParametersInfo(0x0014, 0, WallpaperLocation, 0x0001 | 0x0002);
                 Microsoft.Win32.RegistryKey key;
                 key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Control Panel\Desktop", true);
-                key.SetValue(@"WallpaperStyle", WallpaperStyle, Microsoft.Win32.RegistryValueKind.String);
-                key.SetValue(@"TileWallpaper", TileWallpaper, Microsoft.Win32.RegistryValueKind.String);
+                key.SetValue(@"WallpaperStyle", WallpaperStyle.ToString(), Microsoft.Win32.RegistryValueKind.String);
+                key.SetValue(@"TileWallpaper", TileWallpaper.ToString(), Microsoft.Win32.RegistryValueKind.String);
                 key.Close();
             }
             catch (Exception ex)
@@ -431,7 +431,7 @@ namespace Pozadi_z_webky
                         //vložení sníku do pole
                         System.Drawing.Image snimek = System.Drawing.Image.FromStream(new System.IO.MemoryStream(e.Result));
                         //uložení sníku
-                        snimek.Save(cesta + "\\webka_uloz.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);//uloží image snimek do cesta
+                        snimek.Save(System.IO.Path.Combine(cesta, "webka_uloz.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);//uloží image snimek do cesta
                         //nastaví stejnou velikost plochy jako je skutečná plocha pc - rozkřížení
                         if (Properties.Settings.Default.StylPozadi == "Roztáhnout")
                         {
@@ -503,15 +503,15 @@ namespace Pozadi_z_webky
                                 // When the radar download fails, the last saved radar.png is
                                 // reused. If none exists, only the background map, the name and
                                 // the dot are drawn.
-                                if (System.IO.File.Exists(cesta + "\\radar.png"))
+                                if (System.IO.File.Exists(System.IO.Path.Combine(cesta, "radar.png")))
                                 {
-                                    radar = System.Drawing.Image.FromFile(cesta + "\\radar.png");
+                                    radar = System.Drawing.Image.FromFile(System.IO.Path.Combine(cesta, "radar.png"));
                                 }
                             }
                             else
                             {
                                 //upravený soubor když jsem připojen
-                                radar.Save(cesta + "\\radar.png", System.Drawing.Imaging.ImageFormat.Png);
+                                radar.Save(System.IO.Path.Combine(cesta, "radar.png"), System.Drawing.Imaging.ImageFormat.Png);
                             }
                             try
                             {
@@ -626,8 +626,8 @@ namespace Pozadi_z_webky
                             }
                         }
                         //ulozeni upravenych snimku
-                        snimek.Save(cesta + "\\webka.bmp", System.Drawing.Imaging.ImageFormat.Bmp);
-                        snimek.Save(cesta + "\\webka.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                        snimek.Save(System.IO.Path.Combine(cesta, "webka.bmp"), System.Drawing.Imaging.ImageFormat.Bmp);
+                        snimek.Save(System.IO.Path.Combine(cesta, "webka.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
                         snimek.Dispose();
 
                         // aktivni is set only when periodic refresh is on, so with refresh off,
@@ -639,7 +639,7 @@ namespace Pozadi_z_webky
                         Kamera.AktivniKamera = Kamera.NacitanaKamera;
                         // Style 1 with tile 0 centres the image. The picture has already been
                         // scaled to the primary screen size above, so centring changes nothing.
-                        SetWallpaper(cesta + "\\webka.bmp", 1, 0);
+                        SetWallpaper(System.IO.Path.Combine(cesta, "webka.bmp"), 1, 0);
                     }
                     try
                     {

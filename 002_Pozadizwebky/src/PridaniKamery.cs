@@ -74,6 +74,7 @@ namespace Pozadi_z_webky
             try
             {                
                 listView1.Groups.Clear();
+                listView1.Items.Clear();
                 ListViewGroup skupinaA = new ListViewGroup("Aktivní kamery");
                 ListViewGroup skupinaN = new ListViewGroup("Neaktivní kamery");
 
