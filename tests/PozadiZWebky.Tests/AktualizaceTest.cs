@@ -1,0 +1,58 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.IO;
+using Xunit;
+
+namespace PozadiZWebky.Tests
+{
+    public class AktualizaceTest
+    {
+        [Fact]
+        public void AktualizaceStahnePozadiZWebkyASpustiHo()
+        {
+            string slozka = Path.Combine(Path.GetTempPath(), "pzw-aktualizace-" + Guid.NewGuid().ToString("N"));
+            string program = Path.Combine(slozka, "program");
+            string data = Path.Combine(slozka, "home", ".config", "Pozadi z webky");
+            Directory.CreateDirectory(program);
+            Directory.CreateDirectory(data);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Aktualizace.exe"), Path.Combine(program, "Aktualizace.exe"));
+            File.WriteAllText(Path.Combine(program, "PozadiZWebky.exe"), "stará verze");
+            File.WriteAllText(Path.Combine(data, "verze.txt"), "1.0.1\nexe\n");
+
+            // the new PozadiZWebky.exe that the updater downloads and starts: it ends at once
+            string nova = Path.Combine(slozka, "nova.exe");
+            CompilerResults preklad = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(
+                new CompilerParameters { GenerateExecutable = true, OutputAssembly = nova }, "class P { static void Main() { } }");
+            Assert.False(preklad.Errors.HasErrors);
+            byte[] obsah = File.ReadAllBytes(nova);
+
+            Process aktualizace = null;
+            try
+            {
+                using (Server server = new Server())
+                {
+                    server.Soubory["/PozadiZWebky.exe"] = obsah;
+                    ProcessStartInfo start = new ProcessStartInfo("mono", "Aktualizace.exe") { WorkingDirectory = program, UseShellExecute = false };
+                    start.EnvironmentVariables["HOME"] = Path.Combine(slozka, "home");
+                    start.EnvironmentVariables.Remove("XDG_CONFIG_HOME");
+                    start.EnvironmentVariables["MONO_IOMAP"] = "all";
+                    start.EnvironmentVariables["http_proxy"] = server.Adresa;
+                    aktualizace = Process.Start(start);
+                    Assert.True(aktualizace.WaitForExit(60000));
+                }
+                Assert.Equal(obsah, File.ReadAllBytes(Path.Combine(program, "PozadiZWebky.exe")));
+                Assert.False(File.Exists(Path.Combine(program, "PozadiZWebky.exe.bak")));
+                Assert.False(File.Exists(Path.Combine(data, "verze.txt")));
+            }
+            finally
+            {
+                if (aktualizace != null && !aktualizace.HasExited)
+                {
+                    aktualizace.Kill();
+                }
+                Directory.Delete(slozka, true);
+            }
+        }
+    }
+}
