@@ -32,6 +32,11 @@ namespace Pozadi_z_webky
         public Form1()
         {
             Stav = "load";
+            // Mono ukládá nezměněná nastavení jako prázdná, proto se všechna označí jako změněná
+            foreach (System.Configuration.SettingsProperty vlastnost in Settings.Default.Properties)
+            {
+                Settings.Default[vlastnost.Name] = Settings.Default[vlastnost.Name];
+            }
             InitializeComponent();
             desktopHandle = Fullscreen.GetDesktopWindow();
             shellHandle = Fullscreen.GetShellWindow();

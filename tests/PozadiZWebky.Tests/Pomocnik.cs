@@ -49,7 +49,7 @@ namespace PozadiZWebky.Tests
         }
 
         /// <summary>
-        /// Runs a test body on the UI thread with no saved state and default settings.
+        /// Runs a test body on the UI thread with no saved state and no saved settings.
         /// </summary>
         public static void Spust(Action telo)
         {
@@ -60,11 +60,11 @@ namespace PozadiZWebky.Tests
                 {
                     try
                     {
-                        if (Directory.Exists(Slozka))
+                        if (Directory.Exists(AppData))
                         {
-                            Directory.Delete(Slozka, true);
+                            Directory.Delete(AppData, true);
                         }
-                        Settings.Default.Reset();
+                        Settings.Default.Reload();
                         Settings.Default.Aktualizace = false;
                         Kamera.aktivni = "";
                         Kamera.AktivniKamera = Kamera.NacitanaKamera = null;
