@@ -118,18 +118,7 @@ namespace PozadiZWebky.Tests
         /// </summary>
         public static void Odpovez<T>(Action<T> akce) where T : Form
         {
-            System.Windows.Forms.Timer casovac = new System.Windows.Forms.Timer();
-            casovac.Interval = 100;
-            casovac.Tick += (s, e) =>
-            {
-                T okno = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (okno != null)
-                {
-                    casovac.Dispose();
-                    akce(okno);
-                }
-            };
-            casovac.Start();
+            Odpovez(f => f is T && f.Visible, f => akce((T)f));
         }
 
         /// <summary>
@@ -137,19 +126,27 @@ namespace PozadiZWebky.Tests
         /// </summary>
         public static void OdpovezZprave(string tlacitko, List<string> texty = null)
         {
+            Odpovez(f => f.GetType().Name == "MessageBoxForm", zprava =>
+            {
+                if (texty != null)
+                {
+                    texty.Add(zprava.Text);
+                }
+                zprava.Controls.OfType<Button>().First(b => b.Text == tlacitko).PerformClick();
+            });
+        }
+
+        static void Odpovez(Func<Form, bool> hledat, Action<Form> akce)
+        {
             System.Windows.Forms.Timer casovac = new System.Windows.Forms.Timer();
             casovac.Interval = 100;
             casovac.Tick += (s, e) =>
             {
-                Form zprava = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                if (zprava != null)
+                Form okno = Application.OpenForms.Cast<Form>().FirstOrDefault(hledat);
+                if (okno != null)
                 {
                     casovac.Dispose();
-                    if (texty != null)
-                    {
-                        texty.Add(zprava.Text);
-                    }
-                    zprava.Controls.OfType<Button>().First(b => b.Text == tlacitko).PerformClick();
+                    akce(okno);
                 }
             };
             casovac.Start();
