@@ -82,10 +82,10 @@ namespace Aktualizace
             if (CoStahnout == "")
             {
                 File.Delete(Path.GetDirectoryName(Application.ExecutablePath) + "\\PozadiZWebky.exe.bak");
-                Process.Start(Path.GetDirectoryName(Application.ExecutablePath) + "\\PozadiZWebky.exe");
+                Process.Start(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "PozadiZWebky.exe"));
             }
             else if (CoStahnout == "all")
-                Process.Start(Path.GetDirectoryName(Application.ExecutablePath) + "\\SetupPZW.exe");
+                Process.Start(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "SetupPZW.exe"));
 
             String text = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             text = System.IO.Path.Combine(text, "Pozadi z webky");

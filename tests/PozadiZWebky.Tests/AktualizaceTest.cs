@@ -2,6 +2,7 @@ using System;
 using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using Xunit;
 
 namespace PozadiZWebky.Tests
@@ -20,10 +21,11 @@ namespace PozadiZWebky.Tests
             File.WriteAllText(Path.Combine(program, "PozadiZWebky.exe"), "stará verze");
             File.WriteAllText(Path.Combine(data, "verze.txt"), "1.0.1\nexe\n");
 
-            // the new PozadiZWebky.exe that the updater downloads and starts: it ends at once
+            // the new PozadiZWebky.exe that the updater downloads and starts: it writes the folder it runs from
             string nova = Path.Combine(slozka, "nova.exe");
-            CompilerResults preklad = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(
-                new CompilerParameters { GenerateExecutable = true, OutputAssembly = nova }, "class P { static void Main() { } }");
+            string spusteno = Path.Combine(slozka, "home", "spusteno.txt");
+            CompilerResults preklad = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(new CompilerParameters { GenerateExecutable = true, OutputAssembly = nova },
+                "class P { static void Main() { System.IO.File.WriteAllText(System.Environment.GetEnvironmentVariable(\"HOME\") + \"/spusteno.txt\", System.AppDomain.CurrentDomain.BaseDirectory); } }");
             Assert.False(preklad.Errors.HasErrors);
             byte[] obsah = File.ReadAllBytes(nova);
 
@@ -44,6 +46,8 @@ namespace PozadiZWebky.Tests
                 Assert.Equal(obsah, File.ReadAllBytes(Path.Combine(program, "PozadiZWebky.exe")));
                 Assert.False(File.Exists(Path.Combine(program, "PozadiZWebky.exe.bak")));
                 Assert.False(File.Exists(Path.Combine(data, "verze.txt")));
+                Assert.True(SpinWait.SpinUntil(() => File.Exists(spusteno) && File.ReadAllText(spusteno) != "", 30000));
+                Assert.Equal(program, Path.GetFullPath(File.ReadAllText(spusteno)).TrimEnd('/'));
             }
             finally
             {
