@@ -364,7 +364,7 @@ namespace Pozadi_z_webky
                     adresa += cas.Year + mesic + den + "." + hodina + "45.0.png";
                 }
                 Uri adresa_ = new Uri(adresa);
-                System.Drawing.Image meteo = System.Drawing.Image.FromStream(cli.OpenRead(adresa_));
+                System.Drawing.Image meteo = System.Drawing.Image.FromStream(new System.IO.MemoryStream(cli.DownloadData(adresa_)));
                 return meteo;
             }
             catch (Exception)

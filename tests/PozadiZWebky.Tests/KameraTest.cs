@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Pozadi_z_webky;
@@ -142,8 +143,24 @@ namespace PozadiZWebky.Tests
                     Assert.Equal(dlazdice.AdresaKamery, Pozadi_z_webky.Kamera.aktivni);
                     Assert.Same(dlazdice, Pozadi_z_webky.Kamera.AktivniKamera);
 
-                    NastavPozadi(dlazdice, true, out pozadi);
-                    Assert.Equal(Color.Red.ToArgb(), pozadi.GetPixel(tecka.X, tecka.Y).ToArgb());
+                    // the radar's fixed address reaches the local server as a proxy; each change downloads it anew
+                    IWebProxy puvodni = WebRequest.DefaultWebProxy;
+                    WebRequest.DefaultWebProxy = new WebProxy(server.Adresa);
+                    try
+                    {
+                        foreach (Color barva in new[] { Color.Lime, Color.Yellow, Color.Cyan })
+                        {
+                            server.Soubory["/files/portal/docs/meteo/rad/"] = Obrazek(barva);
+                            NastavPozadi(dlazdice, true, out pozadi);
+                            Assert.Equal(Color.Red.ToArgb(), pozadi.GetPixel(tecka.X, tecka.Y).ToArgb());
+                            Assert.Equal(barva.ToArgb(), pozadi.GetPixel(tecka.X + 20, tecka.Y).ToArgb());
+                        }
+                        Assert.Equal(3, server.Dotazy.Count(d => d.StartsWith("/files/portal/docs/meteo/rad/")));
+                    }
+                    finally
+                    {
+                        WebRequest.DefaultWebProxy = puvodni;
+                    }
                 });
             }
         }

@@ -209,7 +209,7 @@ namespace PozadiZWebky.Tests
     }
 
     /// <summary>
-    /// A small HTTP server on 127.0.0.1 that serves bytes by path (the query is ignored), also
+    /// A small HTTP server on 127.0.0.1 that serves bytes by the start of the path, also
     /// when it is asked as a proxy, and records every path asked for.
     /// </summary>
     sealed class Server : IDisposable
@@ -254,8 +254,8 @@ namespace PozadiZWebky.Tests
                     }
                     Uri adresa = new Uri(new Uri("http://127.0.0.1/"), cil);
                     Dotazy.Enqueue(adresa.PathAndQuery);
-                    byte[] telo;
-                    string stav = Soubory.TryGetValue(adresa.AbsolutePath, out telo) ? "200 OK" : "404 Not Found";
+                    byte[] telo = Soubory.Where(s => adresa.AbsolutePath.StartsWith(s.Key)).Select(s => s.Value).FirstOrDefault();
+                    string stav = telo != null ? "200 OK" : "404 Not Found";
                     telo = telo ?? new byte[0];
                     byte[] hlavicka = Encoding.ASCII.GetBytes("HTTP/1.1 " + stav + "\r\nContent-Length: " + telo.Length + "\r\nConnection: close\r\n\r\n");
                     proud.Write(hlavicka, 0, hlavicka.Length);
