@@ -272,7 +272,7 @@ namespace Pozadi_z_webky
             System.Net.WebClient webs = new System.Net.WebClient();
             // DejAdresuNahledu() is provided by each derived camera. Any exception here reaches
             // RunWorkerCompleted as e.Error.
-            e.Result = new System.Drawing.Bitmap(webs.OpenRead(DejAdresuNahledu()));
+            e.Result = new System.Drawing.Bitmap(new System.IO.MemoryStream(webs.DownloadData(DejAdresuNahledu())));
             webs.Dispose();
         }
 

@@ -45,10 +45,11 @@ namespace PozadiZWebky.Tests
                 server.Soubory["/n.png"] = Obrazek(Color.Green);
                 Spust(() =>
                 {
-                    Form1 okno = Okno(Info("Je", server.Adresa + "/n.png", true), Info("Neni", server.Adresa + "/chybi.png", true));
+                    // three previews from one server: each must free its connection for the next
+                    Form1 okno = Okno(Info("Je", server.Adresa + "/n.png", true), Info("Neni", server.Adresa + "/chybi.png", true), Info("B", server.Adresa + "/n.png", true), Info("C", server.Adresa + "/n.png", true));
                     List<Kamera> dlazdice = Dlazdice(okno);
                     dlazdice.ForEach(k => k.NacistNahled());
-                    Assert.True(Cekej(() => dlazdice[0].button1.BackgroundImage != null && dlazdice[1].button1.Text == "náhled se nepodařilo načíst"));
+                    Assert.True(Cekej(() => dlazdice.Where(k => k != dlazdice[1]).All(k => k.button1.BackgroundImage != null) && dlazdice[1].button1.Text == "náhled se nepodařilo načíst"));
                     Assert.Equal("Je", dlazdice[0].Controls.Find("label1", true).Single().Text);
                 });
             }
