@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Windows.Forms;
 using Pozadi_z_webky;
 using Pozadi_z_webky.Properties;
@@ -154,24 +153,15 @@ namespace PozadiZWebky.Tests
             using (Server server = new Server())
             {
                 server.Soubory["/Pozadi/verze.txt"] = System.Text.Encoding.ASCII.GetBytes("9.9.9\r\nall\r\n");
-                Spust(() =>
+                Spust(() => PresProxy(server, () =>
                 {
-                    IWebProxy proxy = WebRequest.DefaultWebProxy;
-                    WebRequest.DefaultWebProxy = new WebProxy(server.Adresa);
-                    try
-                    {
-                        Settings.Default.Aktualizace = true;
-                        List<string> otazky = new List<string>();
-                        OdpovezZprave("No", otazky);
-                        Okno();
-                        Assert.True(Cekej(() => otazky.Count == 1));
-                        Assert.Equal("9.9.9\r\nall\r\n", File.ReadAllText(Path.Combine(Slozka, "verze.txt")));
-                    }
-                    finally
-                    {
-                        WebRequest.DefaultWebProxy = proxy;
-                    }
-                });
+                    Settings.Default.Aktualizace = true;
+                    List<string> otazky = new List<string>();
+                    OdpovezZprave("No", otazky);
+                    Okno();
+                    Assert.True(Cekej(() => otazky.Count == 1));
+                    Assert.Equal("9.9.9\r\nall\r\n", File.ReadAllText(Path.Combine(Slozka, "verze.txt")));
+                }));
             }
         }
 

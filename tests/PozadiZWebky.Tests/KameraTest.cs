@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Pozadi_z_webky;
@@ -145,9 +144,7 @@ namespace PozadiZWebky.Tests
                     Assert.Same(dlazdice, Pozadi_z_webky.Kamera.AktivniKamera);
 
                     // the radar's fixed address reaches the local server as a proxy; each change downloads it anew
-                    IWebProxy puvodni = WebRequest.DefaultWebProxy;
-                    WebRequest.DefaultWebProxy = new WebProxy(server.Adresa);
-                    try
+                    PresProxy(server, () =>
                     {
                         foreach (Color barva in new[] { Color.Lime, Color.Yellow, Color.Cyan })
                         {
@@ -156,12 +153,8 @@ namespace PozadiZWebky.Tests
                             Assert.Equal(Color.Red.ToArgb(), pozadi.GetPixel(tecka.X, tecka.Y).ToArgb());
                             Assert.Equal(barva.ToArgb(), pozadi.GetPixel(tecka.X + 20, tecka.Y).ToArgb());
                         }
-                        Assert.Equal(3, server.Dotazy.Count(d => d.StartsWith("/files/portal/docs/meteo/rad/")));
-                    }
-                    finally
-                    {
-                        WebRequest.DefaultWebProxy = puvodni;
-                    }
+                    });
+                    Assert.Equal(3, server.Dotazy.Count(d => d.StartsWith("/files/portal/docs/meteo/rad/")));
                 });
             }
         }

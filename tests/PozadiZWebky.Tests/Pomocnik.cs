@@ -152,6 +152,24 @@ namespace PozadiZWebky.Tests
             casovac.Start();
         }
 
+        /// <summary>
+        /// Runs the code with every web request sent to the server as a proxy, so that the
+        /// program's fixed addresses reach it.
+        /// </summary>
+        public static void PresProxy(Server server, Action telo)
+        {
+            IWebProxy puvodni = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy(server.Adresa);
+            try
+            {
+                telo();
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = puvodni;
+            }
+        }
+
         public static T Prvek<T>(Control rodic, string nazev) where T : Control
         {
             return (T)rodic.Controls.Find(nazev, true).Single();
