@@ -140,6 +140,7 @@ namespace Pozadi_z_webky
             {
                 MessageBox.Show("Chyba v Form1-Zavirani: " + ex.Message, "Chyba", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
+            Settings.Default.AktivniKamera = Kamera.aktivni;
             Settings.Default.Save();
         }
         #endregion

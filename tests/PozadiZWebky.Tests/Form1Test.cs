@@ -20,10 +20,15 @@ namespace PozadiZWebky.Tests
                 Form1 okno = Okno(Info("Sněžka", "http://127.0.0.1:9/a.jpg", true), Info("Praha", "http://127.0.0.1:9/b.jpg"),
                     Info("Brno", "http://127.0.0.1:9/c.jpg", true));
                 Dlazdice(okno)[0].StridaniKamery = false;
+                // as after a completed change from Sněžka to Brno: the setting still holds Sněžka
+                Settings.Default.AktivniKamera = "http://127.0.0.1:9/a.jpg";
+                Kamera.aktivni = "http://127.0.0.1:9/c.jpg";
                 okno.Close();
                 Assert.Equal("Zavirani", Form1.Stav);
 
+                Settings.Default.Reload();
                 Form1 nove = new Form1();
+                Assert.Equal("http://127.0.0.1:9/c.jpg", Kamera.aktivni);
                 nove.Show();
                 Assert.Equal("normal", Form1.Stav);
                 Assert.Equal(new[] { "Sněžka:True", "Praha:False", "Brno:True" },
