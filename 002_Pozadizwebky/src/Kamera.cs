@@ -328,9 +328,8 @@ namespace Pozadi_z_webky
                 }
                 else den = cas.Day.ToString();
                 string hodina;
-                // The file name uses the current local hour minus two. At 01:xx this gives 23 and
-                // the day number is lowered by one. Month and year are left unchanged, and the
-                // lowered day is not zero-padded again.
+                // The file name uses the current local hour minus two. Before 02:00 this gives the
+                // previous day's hour, and the date goes back one day (month and year with it).
                 if (cas.Hour - 2 < 10 && cas.Hour - 2 >= 0)
                 {
                     hodina = "0" + (cas.Hour - 2).ToString();
@@ -338,7 +337,9 @@ namespace Pozadi_z_webky
                 else if (cas.Hour - 2 < 0)
                 {
                     hodina = (cas.Hour - 2 + 24).ToString();
-                    den = (int.Parse(den) - 1).ToString();
+                    cas = cas.AddDays(-1);
+                    mesic = cas.Month.ToString("00");
+                    den = cas.Day.ToString("00");
                 }
                 else hodina = (cas.Hour - 2).ToString();
 
