@@ -78,6 +78,14 @@ namespace Aktualizace
 
         private void SouborStahnut(Object sender, AsyncCompletedEventArgs e)
         {
+            // A failed or cancelled download puts the backed-up program back in place.
+            if (e.Error != null || e.Cancelled)
+            {
+                File.Copy(Path.GetDirectoryName(Application.ExecutablePath) + "\\PozadiZWebky.exe.bak", Path.GetDirectoryName(Application.ExecutablePath) + "\\PozadiZWebky.exe", true);
+                MessageBox.Show("Aktualizace se nepodařila, pokuste se o aktualizaci znovu.");
+                Close();
+                return;
+            }
             Stazeno = true;
             if (CoStahnout == "")
             {
@@ -101,7 +109,13 @@ namespace Aktualizace
 
         private void Zavirani(object sender, FormClosingEventArgs e)
         {
-            if (File.Exists(Path.GetDirectoryName(Application.ExecutablePath) + "\\PozadiZWebky.exe.bak"))
+            // While the download runs, closing cancels it; the window closes once the backup is back.
+            if (klient.IsBusy)
+            {
+                e.Cancel = true;
+                klient.CancelAsync();
+            }
+            else if (File.Exists(Path.GetDirectoryName(Application.ExecutablePath) + "\\PozadiZWebky.exe.bak"))
                 File.Delete(Path.GetDirectoryName(Application.ExecutablePath) + "\\PozadiZWebky.exe.bak");
         }
     }

@@ -42,12 +42,21 @@ namespace PozadiZWebky.Tests
                     start.EnvironmentVariables["http_proxy"] = server.Adresa;
                     aktualizace = Process.Start(start);
                     Assert.True(aktualizace.WaitForExit(60000));
+                    Assert.Equal(obsah, File.ReadAllBytes(Path.Combine(program, "PozadiZWebky.exe")));
+                    Assert.False(File.Exists(Path.Combine(program, "PozadiZWebky.exe.bak")));
+                    Assert.False(File.Exists(Path.Combine(data, "verze.txt")));
+                    Assert.True(SpinWait.SpinUntil(() => File.Exists(spusteno) && File.ReadAllText(spusteno) != "", 30000));
+                    Assert.Equal(program, Path.GetFullPath(File.ReadAllText(spusteno)).TrimEnd('/'));
+
+                    // a failed download (404) puts the program back from the backup
+                    byte[] nic;
+                    server.Soubory.TryRemove("/PozadiZWebky.exe", out nic);
+                    File.WriteAllText(Path.Combine(data, "verze.txt"), "1.0.2\nexe\n");
+                    aktualizace = Process.Start(start);
+                    Assert.True(SpinWait.SpinUntil(() => server.Dotazy.Count == 2, 30000));
+                    Assert.True(SpinWait.SpinUntil(() => File.Exists(Path.Combine(program, "PozadiZWebky.exe")) && File.ReadAllBytes(Path.Combine(program, "PozadiZWebky.exe")).Length == obsah.Length, 30000));
+                    Assert.Equal(obsah, File.ReadAllBytes(Path.Combine(program, "PozadiZWebky.exe")));
                 }
-                Assert.Equal(obsah, File.ReadAllBytes(Path.Combine(program, "PozadiZWebky.exe")));
-                Assert.False(File.Exists(Path.Combine(program, "PozadiZWebky.exe.bak")));
-                Assert.False(File.Exists(Path.Combine(data, "verze.txt")));
-                Assert.True(SpinWait.SpinUntil(() => File.Exists(spusteno) && File.ReadAllText(spusteno) != "", 30000));
-                Assert.Equal(program, Path.GetFullPath(File.ReadAllText(spusteno)).TrimEnd('/'));
             }
             finally
             {
