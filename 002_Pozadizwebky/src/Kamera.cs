@@ -302,6 +302,13 @@ namespace Pozadi_z_webky
 
         public void StahniPozadi(System.Uri Adresa)
         {
+            // Pozadi() calls this from its own thread; the download is started on the tile's UI
+            // thread, so that PozadiStazeno runs there too.
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new Action<System.Uri>(StahniPozadi), Adresa);
+                return;
+            }
             StahovacPozadi.DownloadDataAsync(Adresa);
         }
         //radar
@@ -420,7 +427,7 @@ namespace Pozadi_z_webky
                     // The downloaded picture is applied only if this camera is still the one being
                     // loaded. A late result from a camera that was switched away from is dropped,
                     // but the tile colours below are still reset.
-                    if (NacitanaKamera.AdresaKamery == AdresaKamery)
+                    if (NacitanaKamera != null && NacitanaKamera.AdresaKamery == AdresaKamery)
                     {
                         string cesta = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData); //C:\Users\-Jméno-\AppData\Roaming
                         cesta = System.IO.Path.Combine(cesta, "Pozadi z webky");
@@ -441,6 +448,7 @@ namespace Pozadi_z_webky
                             {
                                 gd.DrawImage(snimek, 0, 0, System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width, System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height);
                             }
+                            snimek.Dispose();
                             snimek = resizedImage;
                         }
                         else if (Properties.Settings.Default.StylPozadi == "Vsadit")
@@ -469,6 +477,7 @@ namespace Pozadi_z_webky
                                         gd.DrawImage(snimek, 0, 0, (float)(snimek.Width * pomer1), System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height);
                                     }
                                 }
+                                snimek.Dispose();
                                 snimek = resizedImage;
                             }
                             else
@@ -492,6 +501,7 @@ namespace Pozadi_z_webky
                                         gd.DrawImage(snimek, -rozdil, 0, (float)(snimek.Width * pomer1), System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height);
                                     }
                                 }
+                                snimek.Dispose();
                                 snimek = resizedImage;
                             }
                         }
@@ -506,7 +516,7 @@ namespace Pozadi_z_webky
                                 // the dot are drawn.
                                 if (System.IO.File.Exists(System.IO.Path.Combine(cesta, "radar.png")))
                                 {
-                                    radar = System.Drawing.Image.FromFile(System.IO.Path.Combine(cesta, "radar.png"));
+                                    radar = System.Drawing.Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(System.IO.Path.Combine(cesta, "radar.png"))));
                                 }
                             }
                             else
@@ -604,7 +614,7 @@ namespace Pozadi_z_webky
                                         // working area. For example, a 40 px taskbar at the bottom
                                         // lifts a bottom-corner radar by 40 px. LD, PD, LH and PH
                                         // select the corner, and any other value draws nothing.
-                                        gfx.DrawImage(radar, System.Windows.Forms.Screen.PrimaryScreen.Bounds.Left - System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Left, System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height - radar.Height - (System.Windows.Forms.Screen.PrimaryScreen.Bounds.Bottom - System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Bottom));
+                                        gfx.DrawImage(radar, System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Left - System.Windows.Forms.Screen.PrimaryScreen.Bounds.Left, System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height - radar.Height - (System.Windows.Forms.Screen.PrimaryScreen.Bounds.Bottom - System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Bottom));
                                     }
                                     else if (Properties.Settings.Default.PoziceRadaru == "PD")
                                     {
@@ -612,11 +622,11 @@ namespace Pozadi_z_webky
                                     }
                                     else if (Properties.Settings.Default.PoziceRadaru == "LH")
                                     {
-                                        gfx.DrawImage(radar, System.Windows.Forms.Screen.PrimaryScreen.Bounds.Left - System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Left, System.Windows.Forms.Screen.PrimaryScreen.Bounds.Top - System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Top);
+                                        gfx.DrawImage(radar, System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Left - System.Windows.Forms.Screen.PrimaryScreen.Bounds.Left, System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Top - System.Windows.Forms.Screen.PrimaryScreen.Bounds.Top);
                                     }
                                     else if (Properties.Settings.Default.PoziceRadaru == "PH")
                                     {
-                                        gfx.DrawImage(radar, System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width - radar.Width - (System.Windows.Forms.Screen.PrimaryScreen.Bounds.Right - System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Right), System.Windows.Forms.Screen.PrimaryScreen.Bounds.Top - System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Top);
+                                        gfx.DrawImage(radar, System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width - radar.Width - (System.Windows.Forms.Screen.PrimaryScreen.Bounds.Right - System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Right), System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Top - System.Windows.Forms.Screen.PrimaryScreen.Bounds.Top);
                                     }
                                     gfx.Save();
                                 }
@@ -666,9 +676,9 @@ namespace Pozadi_z_webky
                 }
                 NastaveniTextu("");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                System.Windows.Forms.MessageBox.Show("Chyba v Kamera-PozadiStazeno: " + ex.Message, "Chyba", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
             }
         }
         #endregion ostatní události a akce
@@ -690,6 +700,8 @@ namespace Pozadi_z_webky
                 // The tile removes itself from its parent, so Parent must be set when the close
                 // button is clicked.
                 this.Parent.Controls.Remove(this);
+                // Disposing stops the tile's timers, so a closed tile no longer refreshes.
+                this.Dispose();
             }
             catch (Exception ex)
             {

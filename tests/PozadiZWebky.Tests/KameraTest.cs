@@ -132,8 +132,12 @@ namespace PozadiZWebky.Tests
                     // the camera dot of 50.08 N, 14.42 E in the radar's bottom left corner
                     Point tecka = new Point((int)((14.42f - 10.42f) / (20.16f - 10.42f) * 350), Screen.PrimaryScreen.WorkingArea.Bottom - 250 + (int)((1 - (50.08f - 47.2f) / (51.85f - 47.2f)) * 250));
                     Bitmap pozadi;
+                    // the downloaded picture is applied on the UI thread
+                    bool mimoVlakno = false;
+                    dlazdice.button1.TextChanged += (s, e) => mimoVlakno |= dlazdice.InvokeRequired;
 
                     string vystup = NastavPozadi(dlazdice, false, out pozadi);
+                    Assert.False(mimoVlakno);
                     Assert.Contains("wallpaper: " + Path.Combine(Slozka, "webka.bmp") + "\n", vystup);
                     Assert.Equal(obrazovka.Size, pozadi.Size);
                     Assert.Equal(Color.Blue.ToArgb(), pozadi.GetPixel(tecka.X, tecka.Y).ToArgb());
@@ -165,7 +169,9 @@ namespace PozadiZWebky.Tests
             Spust(() =>
             {
                 Form1 okno = Okno(Info("A", "http://127.0.0.1:9/a", true), Info("B", "http://127.0.0.1:9/b", true));
-                Prvek<Button>(Dlazdice(okno)[0], "button2").PerformClick();
+                Kamera zavrena = Dlazdice(okno)[0];
+                Prvek<Button>(zavrena, "button2").PerformClick();
+                Assert.True(zavrena.IsDisposed);
                 Assert.Equal(new[] { "http://127.0.0.1:9/b" }, Dlazdice(okno).Select(k => k.AdresaKamery));
                 Assert.Equal(new[] { false, true }, Form1.PoleKamer.Select(k => k.AktivniKamera));
             });
