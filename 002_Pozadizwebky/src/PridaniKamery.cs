@@ -17,8 +17,8 @@ namespace Pozadi_z_webky
     {
         #region promenene
         /// <summary>
-        /// One shared client for all previews; a new selection cancels the running download before
-        /// starting another.
+        /// The client of the running preview; a new selection cancels its download and starts
+        /// another with a new client.
         /// </summary>
         WebClient klient = new WebClient();
         private RazeniLV serazeniLV = new RazeniLV();
@@ -142,6 +142,10 @@ namespace Pozadi_z_webky
                     button_Upravit.Enabled = false;
                     ListViewItem poloz = ((ListView)sender).SelectedItems[0];
 
+                    if (pictureBox1.BackgroundImage != null)
+                    {
+                        pictureBox1.BackgroundImage.Dispose();
+                    }
                     pictureBox1.BackgroundImage = null;
 
                     foreach (KameraInfo polozka in Form1.PoleKamer)
@@ -170,8 +174,11 @@ namespace Pozadi_z_webky
                             kamera.AdresaKamery = polozka.AdresaKamery;
                             kamera.AdresaNahledu = polozka.AdresaNahledu;
                             // Cancelling a previous download makes its completion event report an
-                            // error, which briefly shows the error label.
+                            // error, which briefly shows the error label. The cancelled client stays
+                            // busy until then, so the new download gets a client of its own.
                             klient.CancelAsync();
+                            klient = new WebClient();
+                            klient.DownloadDataCompleted += new DownloadDataCompletedEventHandler(StazeniNahledu);
                             klient.DownloadDataAsync(kamera.DejAdresuNahledu());
                             break;
                         }
@@ -187,7 +194,7 @@ namespace Pozadi_z_webky
                 }
                 else { button_Upravit.Enabled = false; }
             }
-            catch (Exception) { }
+            catch (Exception ext) { MessageBox.Show("Zmena kamery: " + ext.Message); }
         }
 
         /// <summary>
@@ -215,7 +222,12 @@ namespace Pozadi_z_webky
                     button_Upravit.Enabled = true;
                 }
             }
-            catch (Exception) { }
+            catch (Exception)
+            {
+                // The downloaded data is not a picture.
+                label1.Text = "  Chyba";
+                button_Upravit.Enabled = true;
+            }
         }
 
         /// <summary>
@@ -357,7 +369,8 @@ namespace Pozadi_z_webky
                     {
                         foreach (KameraInfo polozka in Form1.PoleKamer)
                         {
-                            if (l.SubItems[3].Text != "" && polozka.AdresaKamery == l.SubItems[3].Text)
+                            // Only own cameras can be removed.
+                            if (l.SubItems[3].Text != "" && polozka.AdresaKamery == l.SubItems[3].Text && polozka.TypKamery == SpolecnostiKamer.Vlastní)
                             {
                                 DialogResult dg = MessageBox.Show("Opravdu si přejete odstranit tuto vlastní kameru?", "Ostranění kamery", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                                 if (dg == System.Windows.Forms.DialogResult.Yes)

@@ -122,21 +122,22 @@ namespace PozadiZWebky.Tests
         }
 
         /// <summary>
-        /// Answers the next message box by its button's text ("Yes", "No", "OK").
+        /// Answers the next message box by its button's text ("Yes", "No", "OK"), or every one
+        /// until the returned timer is disposed.
         /// </summary>
-        public static void OdpovezZprave(string tlacitko, List<string> texty = null)
+        public static System.Windows.Forms.Timer OdpovezZprave(string tlacitko, List<string> texty = null, bool kazdou = false)
         {
-            Odpovez(f => f.GetType().Name == "MessageBoxForm", zprava =>
+            return Odpovez(f => f.GetType().Name == "MessageBoxForm", zprava =>
             {
                 if (texty != null)
                 {
                     texty.Add(zprava.Text);
                 }
                 zprava.Controls.OfType<Button>().First(b => b.Text == tlacitko).PerformClick();
-            });
+            }, kazdou);
         }
 
-        static void Odpovez(Func<Form, bool> hledat, Action<Form> akce)
+        static System.Windows.Forms.Timer Odpovez(Func<Form, bool> hledat, Action<Form> akce, bool kazdou = false)
         {
             System.Windows.Forms.Timer casovac = new System.Windows.Forms.Timer();
             casovac.Interval = 100;
@@ -145,11 +146,15 @@ namespace PozadiZWebky.Tests
                 Form okno = Application.OpenForms.Cast<Form>().FirstOrDefault(hledat);
                 if (okno != null)
                 {
-                    casovac.Dispose();
+                    if (!kazdou)
+                    {
+                        casovac.Dispose();
+                    }
                     akce(okno);
                 }
             };
             casovac.Start();
+            return casovac;
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -79,28 +80,34 @@ namespace PozadiZWebky.Tests
         [Fact]
         public void UpravaKameryZmeniJejiRadek()
         {
-            Spust(() =>
+            using (Server server = new Server())
             {
-                Form1.PoleKamer.Clear();
-                PridaniKamery seznam = Seznam(Okno(Info("Stará", "http://127.0.0.1:9/k.jpg")));
-                Vyber(seznam, "Stará");
-                Button upravit = Prvek<Button>(seznam, "button_Upravit");
-                Assert.True(Cekej(() => upravit.Enabled));
-                string puvodni = null;
-                Odpovez<UpravitInformace>(f =>
+                server.Soubory["/k.png"] = Obrazek(Color.Green);
+                Spust(() =>
                 {
-                    puvodni = f.NazevKamery + ";" + f.LokalitaKamery + ";" + f.SouradniceKamery.X;
-                    Prvek<TextBox>(f, "textBox_nazev").Text = "Nová";
-                    Prvek<ComboBox>(f, "comboBox_lokalita").SelectedItem = LokalityKamer.Šumava;
-                    Prvek<Button>(f, "button_OK").PerformClick();
-                });
-                upravit.PerformClick();
+                    Form1.PoleKamer.Clear();
+                    PridaniKamery seznam = Seznam(Okno(Info("Jiná", server.Adresa + "/j.png"), Info("Stará", server.Adresa + "/k.png")));
+                    // another row chosen while the first one's preview still loads
+                    Vyber(seznam, "Jiná").Selected = false;
+                    Vyber(seznam, "Stará");
+                    Button upravit = Prvek<Button>(seznam, "button_Upravit");
+                    Assert.True(Cekej(() => Prvek<PictureBox>(seznam, "pictureBox1").BackgroundImage != null && upravit.Enabled));
+                    string puvodni = null;
+                    Odpovez<UpravitInformace>(f =>
+                    {
+                        puvodni = f.NazevKamery + ";" + f.LokalitaKamery + ";" + f.SouradniceKamery.X;
+                        Prvek<TextBox>(f, "textBox_nazev").Text = "Nová";
+                        Prvek<ComboBox>(f, "comboBox_lokalita").SelectedItem = LokalityKamer.Šumava;
+                        Prvek<Button>(f, "button_OK").PerformClick();
+                    });
+                    upravit.PerformClick();
 
-                Assert.Equal("Stará;Praha;50.08", puvodni);
-                Assert.Equal("Šumava", Vyber(seznam, "Nová").SubItems[1].Text);
-                Assert.Single(Prvek<ListView>(seznam, "listView1").Items);
-                Assert.Equal("Nová", Form1.PoleKamer.Single().NazevKamery);
-            });
+                    Assert.Equal("Stará;Praha;50.08", puvodni);
+                    Assert.Equal("Šumava", Vyber(seznam, "Nová").SubItems[1].Text);
+                    Assert.Equal(2, Prvek<ListView>(seznam, "listView1").Items.Count);
+                    Assert.Equal(new[] { "Jiná", "Nová" }, Form1.PoleKamer.Select(k => k.NazevKamery));
+                });
+            }
         }
 
         [Fact]
@@ -108,14 +115,21 @@ namespace PozadiZWebky.Tests
         {
             Spust(() =>
             {
-                Form1 okno = Okno(Info("Moje", "http://127.0.0.1:9/m.jpg", true));
+                // a built-in camera selected with it stays
+                KameraInfo chmu = new KameraInfo(SpolecnostiKamer.ČHMÚ, LokalityKamer.Krkonoše, "Luční bouda", "http://127.0.0.1:9/lb", RezimKamery.Den);
+                Form1 okno = Okno(chmu, Info("Moje", "http://127.0.0.1:9/m.jpg", true));
                 PridaniKamery seznam = Seznam(okno);
                 Vyber(seznam, "Moje");
-                OdpovezZprave("Yes");
-                Prvek<Button>(seznam, "button_odstranit").PerformClick();
-                Assert.Empty(Form1.PoleKamer);
+                Vyber(seznam, "Luční bouda");
+                List<string> otazky = new List<string>();
+                using (OdpovezZprave("Yes", otazky, true))
+                {
+                    Prvek<Button>(seznam, "button_odstranit").PerformClick();
+                }
+                Assert.Single(otazky);
+                Assert.Equal(new[] { chmu }, Form1.PoleKamer);
                 Assert.Empty(Dlazdice(okno));
-                Assert.Empty(Prvek<ListView>(seznam, "listView1").Items);
+                Assert.Equal("Luční bouda", Prvek<ListView>(seznam, "listView1").Items.Cast<ListViewItem>().Single().Text);
             });
         }
     }
