@@ -159,6 +159,7 @@ namespace Pozadi_z_webky
                 g.FillRectangle(Brushes.SteelBlue, new Rectangle(this.Width - this.Height, 0, this.Height, this.Height));
                 g.DrawLine(Zaskrtavac, new Point(this.Width - this.Height + 5, 5), new Point(this.Width - 5, this.Height - 5));
                 g.DrawLine(Zaskrtavac, new Point(this.Width - 5, 5), new Point(this.Width - this.Height + 5, this.Height - 5));
+                Zaskrtavac.Dispose();
             }
 
         }

@@ -67,6 +67,12 @@ namespace Pozadi_z_webky
             /*Po stažení souboru se zobrazí text o stažení
              * a odblokuje se tlačítko pro instalaci
              */
+            if (e.Error != null)
+            {
+                // Po neúspěšném stažení zůstane tlačítko pro instalaci zablokované.
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
             Stazeno = true;          
             button_zavrit.Enabled = true;
         }

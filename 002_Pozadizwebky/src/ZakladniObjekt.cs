@@ -103,7 +103,7 @@ namespace Pozadi_z_webky
 
         protected override void OnDragOver(DragEventArgs drgevent)
         {
-            base.OnDragDrop(drgevent);
+            base.OnDragOver(drgevent);
 
             foreach (Type t in Form1.TypyKamer)
             {

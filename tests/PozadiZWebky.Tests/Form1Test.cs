@@ -162,9 +162,18 @@ namespace PozadiZWebky.Tests
                 {
                     Settings.Default.Aktualizace = true;
                     List<string> otazky = new List<string>();
-                    OdpovezZprave("No", otazky);
+                    OdpovezZprave("Yes", otazky);
+                    // the setup is not on the server: the failed download is reported and cannot be installed
+                    bool nelzeInstalovat = false;
+                    Odpovez<StazeniAktualizace>(f =>
+                    {
+                        OdpovezZprave("OK", otazky);
+                        nelzeInstalovat = Cekej(() => otazky.Count == 2) && !Prvek<Button>(f, "button_zavrit").Enabled;
+                        f.Close();
+                    });
                     Okno();
-                    Assert.True(Cekej(() => otazky.Count == 1));
+                    Assert.True(Cekej(() => otazky.Count == 2));
+                    Assert.True(nelzeInstalovat);
                     Assert.Equal("9.9.9\r\nall\r\n", File.ReadAllText(Path.Combine(Slozka, "verze.txt")));
                 }));
             }
