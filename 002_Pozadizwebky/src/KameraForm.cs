@@ -22,6 +22,7 @@ namespace Pozadi_z_webky
         private bool jeSkupina;
         private KameraInfoSkupina[,] skupina;
         private KameraInfoSkupina pozadi;
+        private Thread stahnutiSkupiny;
         
         #region Vykreslení
         /// <summary>
@@ -88,8 +89,12 @@ namespace Pozadi_z_webky
                     if (klient.IsBusy)
                     {
                         // Cancelling first stops an older request from finishing later and
-                        // overwriting a newer picture.
+                        // overwriting a newer picture. The cancelled client stays busy until its
+                        // handler has run, so the new request gets a new client.
                         klient.CancelAsync();
+                        klient = new WebClient();
+                        klient.DownloadDataCompleted += new DownloadDataCompletedEventHandler(ObrazekStazen);
+                        klient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(ZmenaStazeni);
                     }
                     this.klient.DownloadDataAsync(kam.DejAdresuPozadi());
                 }
@@ -179,15 +184,21 @@ namespace Pozadi_z_webky
                         {
                             pozadi.VyprazdniPozadi();
                         }
-                        if (obr != null)
+                        // the window's controls are set on its own thread
+                        this.BeginInvoke((MethodInvoker)delegate
                         {
-                            pictureBox_kamera.BackgroundImage = (Image)obr;
-                        }
-                        this.Text = kam.NazevKamery;
+                            if (obr != null)
+                            {
+                                pictureBox_kamera.BackgroundImage = (Image)obr;
+                            }
+                            this.Text = kam.NazevKamery;
+                        });
                     });
-                    Thread stahnutiSkupiny = new Thread(stahni);
-                    if (!stahnutiSkupiny.IsAlive)
+                    // The running refresh is kept in stahnutiSkupiny, so a request while it runs
+                    // aborts it instead of starting a second one.
+                    if (stahnutiSkupiny == null || !stahnutiSkupiny.IsAlive)
                     {
+                        stahnutiSkupiny = new Thread(stahni);
                         stahnutiSkupiny.Start();
                     }
                     else
@@ -198,8 +209,9 @@ namespace Pozadi_z_webky
                     toolStripProgressBar1.Visible = false;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -239,6 +251,11 @@ namespace Pozadi_z_webky
             // Clears the camera's link to this window so its owner can see that the window has
             // closed.
             kam.OknoKamery = null;
+            // a group refresh that still runs must not touch the closed window
+            if (stahnutiSkupiny != null && stahnutiSkupiny.IsAlive)
+            {
+                stahnutiSkupiny.Abort();
+            }
         }
         #endregion
 
@@ -253,7 +270,12 @@ namespace Pozadi_z_webky
             // progress bar are reset.
             if (e.Error == null)
             {
+                Image stary = pictureBox_kamera.BackgroundImage;
                 pictureBox_kamera.BackgroundImage = Image.FromStream(new MemoryStream(e.Result));
+                if (stary != null)
+                {
+                    stary.Dispose();
+                }
             }
             this.Text = this.kam.NazevKamery;
             toolStripProgressBar1.Visible = false;
@@ -334,7 +356,7 @@ namespace Pozadi_z_webky
                     if (dlg.FilterIndex == 1)
                     {
                         Bitmap bmp = (Bitmap)pictureBox_kamera.BackgroundImage;
-                        bmp.Save(dlg.FileName);
+                        bmp.Save(dlg.FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
                     }
 
                 }
@@ -357,7 +379,7 @@ namespace Pozadi_z_webky
                     string dest = Properties.Settings.Default.adresaProUkladani;
                     // The camera name goes into the file name unchanged.
                     dest = dest + @"\" + DateTime.Today.Date.Day + "." + DateTime.Today.Date.Month + "." + DateTime.Today.Year + "_" + DateTime.Now.Hour + DateTime.Now.Minute + "_" + akt + ".jpg";
-                    bitmapa.Save(dest);
+                    bitmapa.Save(dest, System.Drawing.Imaging.ImageFormat.Jpeg);
                 }
                 else
                 {

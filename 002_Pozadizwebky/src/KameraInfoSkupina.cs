@@ -101,11 +101,13 @@ namespace Pozadi_z_webky
             try
             {
                 // A WebClient refuses a second async request while one is running, so the old one
-                // is cancelled first. If the cancelled download's handler reads Result, that
-                // throws inside its catch, and the stored image stays unchanged.
+                // is cancelled first. It stays busy until its handler has run, so the new request
+                // gets a new client with the same proxy.
                 if (klientNahled.IsBusy)
                 {
                     klientNahled.CancelAsync();
+                    klientNahled = new WebClient { Proxy = klientNahled.Proxy };
+                    klientNahled.DownloadDataCompleted += new DownloadDataCompletedEventHandler(NahledStazen);
                 }
                 if (adresaNahledu != null)
                 {
@@ -124,6 +126,8 @@ namespace Pozadi_z_webky
                 if (klientPozadi.IsBusy)
                 {
                     klientPozadi.CancelAsync();
+                    klientPozadi = new WebClient { Proxy = klientPozadi.Proxy };
+                    klientPozadi.DownloadDataCompleted += new DownloadDataCompletedEventHandler(PozadiStazeno);
                 }
                 if (adresaPozadi != null)
                 {
@@ -167,7 +171,11 @@ namespace Pozadi_z_webky
                 if (e.Error == null)
                 {
                     MemoryStream stream = new MemoryStream(e.Result);
-                    nahled = Image.FromStream(stream);
+                    // a copy, so that the image does not need the stream that is closed below
+                    using (Image obrazek = Image.FromStream(stream))
+                    {
+                        nahled = new Bitmap(obrazek);
+                    }
                     stream.Close();
                 }
                 else

@@ -384,6 +384,7 @@ namespace Pozadi_z_webky
             if (((BackgroundWorker)sender).CancellationPending)
             {
                 e.Cancel = true;
+                return;
             }
 
             //Aby doslo k más akci až obrazek bude pripraven
@@ -441,6 +442,7 @@ namespace Pozadi_z_webky
                 if (((BackgroundWorker)sender).CancellationPending)
                 {
                     e.Cancel = true;
+                    return;
                 }
 
                 //Uvolnění zrojů 
@@ -659,11 +661,11 @@ namespace Pozadi_z_webky
                                     pozadiGrafika.FillRectangle(System.Drawing.Brushes.Black, 0, 0, Screen.PrimaryScreen.Bounds.Width, Screen.PrimaryScreen.Bounds.Height);
                                     if (zmena >= 1)
                                     {
-                                        pozadiGrafika.DrawImage(obrnew, (float)(poziceX / zmena), 0, (float)(Screen.PrimaryScreen.Bounds.Width - 2 * (poziceX / zmena)), Screen.PrimaryScreen.Bounds.Height);
+                                        pozadiGrafika.DrawImage(obrnew, poziceX, 0, Screen.PrimaryScreen.Bounds.Width - 2 * poziceX, Screen.PrimaryScreen.Bounds.Height);
                                     }
                                     else
                                     {
-                                        pozadiGrafika.DrawImage(obrnew, (float)(poziceX * zmena), 0, (float)(Screen.PrimaryScreen.Bounds.Width - 2 * (poziceX * zmena)), Screen.PrimaryScreen.Bounds.Height);
+                                        pozadiGrafika.DrawImage(obrnew, poziceX, 0, Screen.PrimaryScreen.Bounds.Width - 2 * poziceX, Screen.PrimaryScreen.Bounds.Height);
                                     }
                                     pozadiGrafika.Save();
                                 }
@@ -687,11 +689,11 @@ namespace Pozadi_z_webky
                                     pozadiGrafika.FillRectangle(System.Drawing.Brushes.Black, 0, 0, Screen.PrimaryScreen.Bounds.Width, Screen.PrimaryScreen.Bounds.Height);
                                     if (zmena >= 1)
                                     {
-                                        pozadiGrafika.DrawImage(obrnew, 0, (float)(poziceX / zmena), Screen.PrimaryScreen.Bounds.Width, (float)(Screen.PrimaryScreen.Bounds.Height - 2 * (poziceX / zmena)));
+                                        pozadiGrafika.DrawImage(obrnew, 0, poziceX, Screen.PrimaryScreen.Bounds.Width, Screen.PrimaryScreen.Bounds.Height - 2 * poziceX);
                                     }
                                     else
                                     {
-                                        pozadiGrafika.DrawImage(obrnew, 0, (float)(poziceX * zmena), Screen.PrimaryScreen.Bounds.Width, (float)(Screen.PrimaryScreen.Bounds.Height - 2 * (poziceX * zmena)));
+                                        pozadiGrafika.DrawImage(obrnew, 0, poziceX, Screen.PrimaryScreen.Bounds.Width, Screen.PrimaryScreen.Bounds.Height - 2 * poziceX);
                                     }
                                     pozadiGrafika.Save();
                                 }
@@ -733,7 +735,7 @@ namespace Pozadi_z_webky
                             {
                                 if (File.Exists(adresarDocumentu + "\\radar.png"))
                                 {
-                                    radarObrazek = Image.FromFile(adresarDocumentu + "\\radar.png");
+                                    radarObrazek = Image.FromStream(new MemoryStream(File.ReadAllBytes(adresarDocumentu + "\\radar.png")));
                                 }
                             }
                             else
@@ -864,10 +866,10 @@ namespace Pozadi_z_webky
                                 {
                                     if (Pozadi_z_webky.Properties.Settings.Default.PoziceRadaru == "LD")
                                     {
-                                        // The Bounds minus WorkingArea terms move the overlay off
+                                        // The Bounds and WorkingArea differences move the overlay off
                                         // the taskbar. In a bottom corner with a 40 px bottom
                                         // taskbar, the overlay ends 40 px above the screen edge.
-                                        radarPoziceGrafika.DrawImage(radarObrazek, Screen.PrimaryScreen.Bounds.Left - Screen.PrimaryScreen.WorkingArea.Left, (Screen.PrimaryScreen.Bounds.Height - radarObrazek.Height) - (Screen.PrimaryScreen.Bounds.Bottom - Screen.PrimaryScreen.WorkingArea.Bottom));
+                                        radarPoziceGrafika.DrawImage(radarObrazek, Screen.PrimaryScreen.WorkingArea.Left - Screen.PrimaryScreen.Bounds.Left, (Screen.PrimaryScreen.Bounds.Height - radarObrazek.Height) - (Screen.PrimaryScreen.Bounds.Bottom - Screen.PrimaryScreen.WorkingArea.Bottom));
                                     }
                                     else if (Pozadi_z_webky.Properties.Settings.Default.PoziceRadaru == "PD")
                                     {
@@ -875,11 +877,11 @@ namespace Pozadi_z_webky
                                     }
                                     else if (Pozadi_z_webky.Properties.Settings.Default.PoziceRadaru == "LH")
                                     {
-                                        radarPoziceGrafika.DrawImage(radarObrazek, Screen.PrimaryScreen.Bounds.Left - Screen.PrimaryScreen.WorkingArea.Left, Screen.PrimaryScreen.Bounds.Top - Screen.PrimaryScreen.WorkingArea.Top);
+                                        radarPoziceGrafika.DrawImage(radarObrazek, Screen.PrimaryScreen.WorkingArea.Left - Screen.PrimaryScreen.Bounds.Left, Screen.PrimaryScreen.WorkingArea.Top - Screen.PrimaryScreen.Bounds.Top);
                                     }
                                     else if (Pozadi_z_webky.Properties.Settings.Default.PoziceRadaru == "PH")
                                     {
-                                        radarPoziceGrafika.DrawImage(radarObrazek, (Screen.PrimaryScreen.Bounds.Width - radarObrazek.Width) - (Screen.PrimaryScreen.Bounds.Right - Screen.PrimaryScreen.WorkingArea.Right), Screen.PrimaryScreen.Bounds.Top - Screen.PrimaryScreen.WorkingArea.Top);
+                                        radarPoziceGrafika.DrawImage(radarObrazek, (Screen.PrimaryScreen.Bounds.Width - radarObrazek.Width) - (Screen.PrimaryScreen.Bounds.Right - Screen.PrimaryScreen.WorkingArea.Right), Screen.PrimaryScreen.WorkingArea.Top - Screen.PrimaryScreen.Bounds.Top);
                                     }
                                     radarPoziceGrafika.Save();
                                 }
@@ -899,6 +901,7 @@ namespace Pozadi_z_webky
 
                         //Nastavení initu atd
                         pozadiObrazek.Save(adresarDocumentu + "\\webka.bmp", ImageFormat.Bmp);
+                        pozadiObrazek.Dispose();
                     }
                     finally
                     {
@@ -911,6 +914,7 @@ namespace Pozadi_z_webky
                     if (((BackgroundWorker)sender).CancellationPending)
                     {
                         e.Cancel = true;
+                        return;
                     }
                     // The active address is recorded only when periodic refresh is enabled.
                     if (Pozadi_z_webky.Properties.Settings.Default.ObnovaPozadi > 0)
@@ -936,6 +940,8 @@ namespace Pozadi_z_webky
                 }
                 catch (System.Exception)
                 {
+                    // PozadiStazeno shows the error on the tile
+                    throw;
                 }
             }
         }
@@ -1103,7 +1109,11 @@ namespace Pozadi_z_webky
                                 return inf.AdresaKamery == polePozadi[i + velikostSKupiny * j];
                             }
                         );
-                        this.PridejKameru(j, i, info);
+                        // a camera since removed from the list leaves its cell empty
+                        if (info != null)
+                        {
+                            this.PridejKameru(j, i, info);
+                        }
                     }
                 }
                 // The last field is always the background camera. An empty last field, as in
@@ -1116,7 +1126,7 @@ namespace Pozadi_z_webky
                             return inf.AdresaKamery == polePozadi[polePozadi.Count() - 1];
                         }
                     );
-                    pozadi = new KameraInfoSkupina(info2);
+                    pozadi = info2 != null ? new KameraInfoSkupina(info2) : null;
 
                 }
                 else
@@ -1133,7 +1143,7 @@ namespace Pozadi_z_webky
         public override System.Uri DejAdresuPozadi()
         {
             // A group has no single image address, so both address methods return an empty URI.
-            return new Uri("");
+            return new Uri("", UriKind.Relative);
         }
 
         /// <summary>
@@ -1142,7 +1152,7 @@ namespace Pozadi_z_webky
         /// <returns></returns>
         public override System.Uri DejAdresuNahledu()
         {
-            return new Uri("");
+            return new Uri("", UriKind.Relative);
         }
 
         /// <summary>
