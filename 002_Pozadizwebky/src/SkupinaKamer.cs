@@ -659,14 +659,7 @@ namespace Pozadi_z_webky
                                     zmena = (double)Screen.PrimaryScreen.Bounds.Height / (double)obrnew.Height;
                                     poziceX = Math.Abs((float)(obrnew.Width * zmena - Screen.PrimaryScreen.Bounds.Width) / 2);
                                     pozadiGrafika.FillRectangle(System.Drawing.Brushes.Black, 0, 0, Screen.PrimaryScreen.Bounds.Width, Screen.PrimaryScreen.Bounds.Height);
-                                    if (zmena >= 1)
-                                    {
-                                        pozadiGrafika.DrawImage(obrnew, poziceX, 0, Screen.PrimaryScreen.Bounds.Width - 2 * poziceX, Screen.PrimaryScreen.Bounds.Height);
-                                    }
-                                    else
-                                    {
-                                        pozadiGrafika.DrawImage(obrnew, poziceX, 0, Screen.PrimaryScreen.Bounds.Width - 2 * poziceX, Screen.PrimaryScreen.Bounds.Height);
-                                    }
+                                    pozadiGrafika.DrawImage(obrnew, poziceX, 0, Screen.PrimaryScreen.Bounds.Width - 2 * poziceX, Screen.PrimaryScreen.Bounds.Height);
                                     pozadiGrafika.Save();
                                 }
                                 finally
@@ -687,14 +680,7 @@ namespace Pozadi_z_webky
                                     // margins at the top and bottom.
                                     poziceX = Math.Abs((float)(obrnew.Height * zmena - Screen.PrimaryScreen.Bounds.Height) / 2);
                                     pozadiGrafika.FillRectangle(System.Drawing.Brushes.Black, 0, 0, Screen.PrimaryScreen.Bounds.Width, Screen.PrimaryScreen.Bounds.Height);
-                                    if (zmena >= 1)
-                                    {
-                                        pozadiGrafika.DrawImage(obrnew, 0, poziceX, Screen.PrimaryScreen.Bounds.Width, Screen.PrimaryScreen.Bounds.Height - 2 * poziceX);
-                                    }
-                                    else
-                                    {
-                                        pozadiGrafika.DrawImage(obrnew, 0, poziceX, Screen.PrimaryScreen.Bounds.Width, Screen.PrimaryScreen.Bounds.Height - 2 * poziceX);
-                                    }
+                                    pozadiGrafika.DrawImage(obrnew, 0, poziceX, Screen.PrimaryScreen.Bounds.Width, Screen.PrimaryScreen.Bounds.Height - 2 * poziceX);
                                     pozadiGrafika.Save();
                                 }
                                 finally
