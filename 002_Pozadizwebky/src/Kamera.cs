@@ -269,11 +269,12 @@ namespace Pozadi_z_webky
         //prace s vlakny (spojeno s NastavPozadi)
         private void UdelejNahled(Object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            System.Net.WebClient webs = new System.Net.WebClient();
-            // DejAdresuNahledu() is provided by each derived camera. Any exception here reaches
-            // RunWorkerCompleted as e.Error.
-            e.Result = new System.Drawing.Bitmap(new System.IO.MemoryStream(webs.DownloadData(DejAdresuNahledu())));
-            webs.Dispose();
+            using (System.Net.WebClient webs = new System.Net.WebClient())
+            {
+                // DejAdresuNahledu() is provided by each derived camera. Any exception here reaches
+                // RunWorkerCompleted as e.Error.
+                e.Result = new System.Drawing.Bitmap(new System.IO.MemoryStream(webs.DownloadData(DejAdresuNahledu())));
+            }
         }
 
         private void StahniObrazek(object sender, System.ComponentModel.DoWorkEventArgs e)
@@ -322,6 +323,11 @@ namespace Pozadi_z_webky
 
                 string adresa = "http://portal.chmi.cz/files/portal/docs/meteo/rad/data_tr_png_1km/pacz23.z_max3d.";
                 DateTime cas = DateTime.Now;
+                // At minute zero the last picture is the previous hour's quarter 45.
+                if (cas.Minute <= 0)
+                {
+                    cas = cas.AddHours(-1);
+                }
                 string mesic;
                 if (cas.Month < 10)
                 {
@@ -372,8 +378,11 @@ namespace Pozadi_z_webky
                     adresa += cas.Year + mesic + den + "." + hodina + "45.0.png";
                 }
                 Uri adresa_ = new Uri(adresa);
-                System.Drawing.Image meteo = System.Drawing.Image.FromStream(new System.IO.MemoryStream(cli.DownloadData(adresa_)));
-                return meteo;
+                using (cli)
+                {
+                    System.Drawing.Image meteo = System.Drawing.Image.FromStream(new System.IO.MemoryStream(cli.DownloadData(adresa_)));
+                    return meteo;
+                }
             }
             catch (Exception)
             {
