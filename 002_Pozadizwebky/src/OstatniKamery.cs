@@ -78,8 +78,9 @@ namespace Pozadi_z_webky
                 Uri url1 = new Uri(Form1.RegularniAdresa(AdresaKamery));
                 StahniPozadi(url1);
             }
-            catch (Exception)
-            { 
+            catch (Exception ex)
+            {
+                MessageBox.Show("Chyba v OstatniKamery-Pozadi: " + ex.Message, "Chyba", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 

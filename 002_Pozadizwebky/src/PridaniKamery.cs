@@ -411,6 +411,12 @@ namespace Pozadi_z_webky
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                // A preview still downloading is cancelled with the window.
+                klient.CancelAsync();
+                klient.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -67,6 +67,11 @@ namespace Pozadi_z_webky
             /*Po stažení souboru se zobrazí text o stažení
              * a odblokuje se tlačítko pro instalaci
              */
+            // Stahování zrušené zavřením okna nic nehlásí.
+            if (e.Cancelled)
+            {
+                return;
+            }
             if (e.Error != null)
             {
                 // Po neúspěšném stažení zůstane tlačítko pro instalaci zablokované.
@@ -75,6 +80,15 @@ namespace Pozadi_z_webky
             }
             Stazeno = true;          
             button_zavrit.Enabled = true;
+        }
+
+        /// <summary>
+        /// Zavřením okna se stahování zruší.
+        /// </summary>
+        private void Zavreno(object sender, FormClosedEventArgs e)
+        {
+            klient.CancelAsync();
+            klient.Dispose();
         }
 
         /// <summary>
@@ -163,6 +177,7 @@ namespace Pozadi_z_webky
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Stažení aktualizace";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Zavreno);
             this.ResumeLayout(false);
             this.PerformLayout();
 
