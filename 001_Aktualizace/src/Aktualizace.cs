@@ -35,9 +35,9 @@ namespace Aktualizace
 
                     File.Copy(cesta + "\\PozadiZWebky.exe", cesta + "\\PozadiZWebky.exe.bak", true);
 
-                    String text = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-                    text = System.IO.Path.Combine(text, "Pozadi z webky");
-                    StreamReader sr = new StreamReader(text + "\\verze.txt");
+                    String slozka = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+                    slozka = System.IO.Path.Combine(slozka, "Pozadi z webky");
+                    StreamReader sr = new StreamReader(slozka + "\\verze.txt");
                     sr.ReadLine();
                     try
                     {
@@ -95,9 +95,9 @@ namespace Aktualizace
             else if (CoStahnout == "all")
                 Process.Start(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "SetupPZW.exe"));
 
-            String text = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            text = System.IO.Path.Combine(text, "Pozadi z webky");
-            File.Delete(text + "\\verze.txt");
+            String slozka = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            slozka = System.IO.Path.Combine(slozka, "Pozadi z webky");
+            File.Delete(slozka + "\\verze.txt");
 
             Close();
         }

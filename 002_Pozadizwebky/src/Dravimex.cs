@@ -182,8 +182,8 @@ namespace Pozadi_z_webky
             }
             else
             {
-                DravimexForm equi = new DravimexForm();
-                equi.ShowDialog();
+                DravimexForm okno = new DravimexForm();
+                okno.ShowDialog();
             }
 
         }

@@ -106,8 +106,8 @@ namespace Pozadi_z_webky
                         rozliseni = "2048x1536";
                     }
                 }
-                Uri url1 = new Uri(AdresaKamery + rozliseni + ".jpg?" + DateTime.Now.ToFileTime());
-                StahniPozadi(url1);
+                Uri adr = new Uri(AdresaKamery + rozliseni + ".jpg?" + DateTime.Now.ToFileTime());
+                StahniPozadi(adr);
             }
             catch (Exception)
             {

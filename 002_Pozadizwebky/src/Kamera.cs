@@ -377,11 +377,9 @@ namespace Pozadi_z_webky
                 {
                     adresa += cas.Year + mesic + den + "." + hodina + "45.0.png";
                 }
-                Uri adresa_ = new Uri(adresa);
                 using (cli)
                 {
-                    System.Drawing.Image meteo = System.Drawing.Image.FromStream(new System.IO.MemoryStream(cli.DownloadData(adresa_)));
-                    return meteo;
+                    return System.Drawing.Image.FromStream(new System.IO.MemoryStream(cli.DownloadData(new Uri(adresa))));
                 }
             }
             catch (Exception)
@@ -578,38 +576,38 @@ namespace Pozadi_z_webky
                                         // other.
                                         gd.DrawImage(radar, new System.Drawing.Rectangle(-1, -46, 395, 297), 0, 0, radar.Width, radar.Height, System.Drawing.GraphicsUnit.Pixel, imageAttributes);
                                     }
-                                    System.Drawing.Font Font = null;
+                                    System.Drawing.Font pismo = null;
                                     try
                                     {
-                                        Font = new System.Drawing.Font(new System.Drawing.FontFamily("Arial"), 18, System.Drawing.FontStyle.Italic);
+                                        pismo = new System.Drawing.Font(new System.Drawing.FontFamily("Arial"), 18, System.Drawing.FontStyle.Italic);
                                     }
                                     catch (Exception)
                                     {
-                                        Font = System.Windows.Forms.Control.DefaultFont;
+                                        pismo = System.Windows.Forms.Control.DefaultFont;
                                     }
                                     gd.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
                                     gd.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
                                     gd.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.HighQuality;
-                                    float zapadniMez = 20.16f, vychodniMez = 10.42f, severniMez = 47.2f, jizniMez = 51.85f;
-                                    gd.DrawString(NazevKamery, Font, new System.Drawing.SolidBrush(Properties.Settings.Default.BarvaPopisku), new System.Drawing.PointF(50, 0));
+                                    float vychodniMez = 20.16f, zapadniMez = 10.42f, jizniMez = 47.2f, severniMez = 51.85f;
+                                    gd.DrawString(NazevKamery, pismo, new System.Drawing.SolidBrush(Properties.Settings.Default.BarvaPopisku), new System.Drawing.PointF(50, 0));
                                     //vykreslení polohy kamery, pokud leží v oblasti radaru
-                                    if ((Souradnicekamery.Y > vychodniMez) && (Souradnicekamery.Y < zapadniMez) &&
-                                        (Souradnicekamery.X > severniMez) && (Souradnicekamery.X < jizniMez))
+                                    if ((Souradnicekamery.Y > zapadniMez) && (Souradnicekamery.Y < vychodniMez) &&
+                                        (Souradnicekamery.X > jizniMez) && (Souradnicekamery.X < severniMez))
                                     {
                                         // Souradnicekamery.Y is checked against the 10.42–20.16
                                         // range and Souradnicekamery.X against the 47.2–51.85
                                         // range, so Y gives the horizontal position and X the
-                                        // vertical one. For example, Y = 15.29 gives lineDist =
+                                        // vertical one. For example, Y = 15.29 gives podilVodorovne =
                                         // 0.5 and a dot at x = 175 of the 350 px bitmap.
-                                        float lineDist = (Souradnicekamery.Y - vychodniMez) / (zapadniMez - vychodniMez);
-                                        float posaDist = (Souradnicekamery.X - severniMez) / (jizniMez - severniMez);
-                                        float lineLength = lineDist * 350;
+                                        float podilVodorovne = (Souradnicekamery.Y - zapadniMez) / (vychodniMez - zapadniMez);
+                                        float podilSvisle = (Souradnicekamery.X - jizniMez) / (severniMez - jizniMez);
+                                        float x = podilVodorovne * 350;
                                         // X is inverted so that larger X values land higher in the
-                                        // bitmap. X = 49.525 gives posaDist = 0.5, which is y =
+                                        // bitmap. X = 49.525 gives podilSvisle = 0.5, which is y =
                                         // 125 of 250, while X near 51.85 lands near the top edge.
-                                        float posaLength = (1 - posaDist) * 250;
+                                        float y = (1 - podilSvisle) * 250;
                                         //střed tečky je posunut o polovinu jejího průměru, aby ležel v poloze kamery
-                                        gd.FillEllipse(new System.Drawing.SolidBrush(Properties.Settings.Default.BarvaPopisku), lineLength - 4, posaLength - 4, 8, 8);
+                                        gd.FillEllipse(new System.Drawing.SolidBrush(Properties.Settings.Default.BarvaPopisku), x - 4, y - 4, 8, 8);
                                     }
                                     gd.Save();
                                 }

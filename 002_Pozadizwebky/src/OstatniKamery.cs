@@ -75,8 +75,8 @@ namespace Pozadi_z_webky
         {
             try
             {
-                Uri url1 = new Uri(Form1.RegularniAdresa(AdresaKamery));
-                StahniPozadi(url1);
+                Uri adr = new Uri(Form1.RegularniAdresa(AdresaKamery));
+                StahniPozadi(adr);
             }
             catch (Exception ex)
             {

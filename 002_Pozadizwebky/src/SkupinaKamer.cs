@@ -790,11 +790,11 @@ namespace Pozadi_z_webky
                                     radarGrafika.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
                                     radarGrafika.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.HighQuality;
 
-                                    float radarZporny = 20.16f;
-                                    float radarYspod = 10.42f;
+                                    float vychodniMez = 20.16f;
+                                    float zapadniMez = 10.42f;
 
-                                    float radatZpred = 47.2f;
-                                    float radarYnad = 51.85f;
+                                    float jizniMez = 47.2f;
+                                    float severniMez = 51.85f;
 
                                     // Left and right corners use the same label position. Only
                                     // bottom (D) and top (H) differ, with the label at y 200 or y
@@ -819,15 +819,15 @@ namespace Pozadi_z_webky
                                     // The marker is drawn only when both coordinates fall strictly
                                     // inside these bounds. Otherwise it is left out, rather than
                                     // clamped to the edge.
-                                    if (this.Souradnicekamery.Y > radarYspod && this.Souradnicekamery.Y < radarZporny && this.Souradnicekamery.X > radatZpred && this.Souradnicekamery.X < radarYnad)
+                                    if (this.Souradnicekamery.Y > zapadniMez && this.Souradnicekamery.Y < vychodniMez && this.Souradnicekamery.X > jizniMez && this.Souradnicekamery.X < severniMez)
                                     {
                                         // The camera's Y is mapped to the overlay's horizontal
                                         // axis and its X to the vertical axis, with the vertical
                                         // axis inverted. Each value is first turned into a 0..1
                                         // fraction of its range. A Y fraction of 0.5 gives nX =
                                         // 175, and an X fraction of 0.5 gives nY = 125.
-                                        float poziceY = (this.Souradnicekamery.Y - radarYspod) / (radarZporny - radarYspod);
-                                        float poziceX = (this.Souradnicekamery.X - radatZpred) / (radarYnad - radatZpred);
+                                        float poziceY = (this.Souradnicekamery.Y - zapadniMez) / (vychodniMez - zapadniMez);
+                                        float poziceX = (this.Souradnicekamery.X - jizniMez) / (severniMez - jizniMez);
                                         float nX = poziceY * 350;
                                         float nY = (1 - poziceX) * 250;
                                         // The marker is a 10 px cross centred on the mapped point.
